@@ -210,6 +210,7 @@ namespace LameMP3Converter
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
+            Font = new Font("Segoe UI", 9F);
             ClientSize = new Size(800, 449);
             Controls.Add(label_Версия);
             Controls.Add(label_Header_SelectFilesToCompress);

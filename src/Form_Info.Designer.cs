@@ -41,10 +41,10 @@ namespace LameMP3Converter
             textBox_Info_Content.Multiline = true;
             textBox_Info_Content.Name = "textBox_Info_Content";
             textBox_Info_Content.ReadOnly = true;
-            textBox_Info_Content.ScrollBars = ScrollBars.Both;
+            textBox_Info_Content.ScrollBars = ScrollBars.Vertical;
             textBox_Info_Content.Size = new Size(800, 450);
             textBox_Info_Content.TabIndex = 0;
-            textBox_Info_Content.WordWrap = false;
+            textBox_Info_Content.TabStop = false;
             // 
             // Form_Info
             // 

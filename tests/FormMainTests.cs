@@ -7,7 +7,9 @@ using LameMP3Converter;
 public class FormMainTests : IDisposable
 {
     readonly Form_Main form = new Form_Main();
-    readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "my music");
+    // One fixed folder: Mono's file dialog reopens in the last folder it used and stops on an
+    // error box when that folder is gone.
+    readonly string folder = Path.Combine(Path.GetTempPath(), "LameMP3Converter.Tests", "my music");
 
     public FormMainTests()
     {
@@ -33,8 +35,8 @@ public class FormMainTests : IDisposable
     static DragEventArgs Drop(IDataObject data) =>
         new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
 
-    /// <summary>Answers the next file dialog as a user does: types the name and clicks Open.</summary>
-    static void AnswerFileDialog(string fileName)
+    /// <summary>Answers the next file dialog as a user does: types the name and clicks Open or Cancel.</summary>
+    static void AnswerFileDialog(string fileName, string button = "Open")
     {
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         timer.Tick += (s, e) =>
@@ -44,7 +46,7 @@ public class FormMainTests : IDisposable
                 return;
             timer.Dispose();
             dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-            dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            dialog.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
         };
         timer.Start();
     }
@@ -110,6 +112,14 @@ public class FormMainTests : IDisposable
         AnswerFileDialog("\"" + first + "\" \"" + second + "\"");
         Raise(List, "OnDoubleClick", EventArgs.Empty);
         Assert.Equal(new[] { first, second }, List.Items.Cast<string>().OrderBy(p => p));
+
+        var third = Wav("three.wav");
+        AnswerFileDialog(third);
+        Raise(List, "OnDoubleClick", EventArgs.Empty);
+        AnswerFileDialog(first, "Cancel");
+        Raise(List, "OnDoubleClick", EventArgs.Empty);
+        Assert.Equal(3, List.Items.Count);
+        Assert.Equal(List.Items.Cast<string>(), form.filesToCompress);
     }
 
     [Fact]
@@ -130,11 +140,12 @@ public class FormMainTests : IDisposable
     [Fact]
     public void Compress_WritesAnMp3BesideEachWav()
     {
-        var wavs = new[] { Wav("a.wav"), Wav("b c.wav") };
+        var wavs = new[] { Wav("a.wav"), Wav("b c.wav"), Wav("d.wav") };
         AnswerFileDialog("/usr/bin/lame");
         Find<Button>("button_SelectEncoder").PerformClick();
         Find<TextBox>("textBox_Entry_KeyStringExpert").Text = "-h -b 192";
-        Raise(List, "OnDragDrop", Drop(new DataObject(DataFormats.FileDrop, wavs)));
+        Raise(List, "OnDragDrop", Drop(new DataObject(DataFormats.FileDrop, wavs.Take(2).ToArray())));
+        Raise(List, "OnDragDrop", Drop(new DataObject(DataFormats.FileDrop, wavs.Skip(2).ToArray())));
 
         Find<Button>("button_CompressFiles").PerformClick();
 

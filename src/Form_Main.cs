@@ -5,7 +5,7 @@ namespace LameMP3Converter
     public partial class Form_Main : Form
     {
         // Initialise vars
-        public string[] filesToCompress;
+        public string[] filesToCompress = new string[0];
         public string infoFile = "";
         /// <summary>
         /// Full path of the chosen encoder executable; it is started once per file with the option
@@ -1016,11 +1016,12 @@ http://belvalor.example";
         /// </summary>
         private void listBox_SelectFilesToCompress_DragDrop(object sender, DragEventArgs e)
         {
-            // Copy selected files into buffer
-            filesToCompress = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            // Add the dropped files to the buffer, after the files already listed
+            string[] droppedFiles = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            filesToCompress = filesToCompress.Concat(droppedFiles).ToArray();
             // Here too the loop variable is a single path that hides the array field. The flag is
             // set only inside the loop, so a drop with no paths leaves it at its previous value.
-            foreach (var filesToCompress in filesToCompress)
+            foreach (var filesToCompress in droppedFiles)
             {
                 listBox_SelectFilesToCompress.Items.Add(filesToCompress);
                 filesToCompressSelected = true;
@@ -1038,16 +1039,18 @@ http://belvalor.example";
         }
 
         /// <summary>
-        /// Opens the multi-select .wav dialog; the chosen paths replace the stored array.
+        /// Opens the multi-select .wav dialog; the chosen paths are added after the stored ones.
         /// </summary>
         private void listBox_SelectFilesToCompress_DoubleClick(object sender, EventArgs e)
         {
-            openFileDialog_SelectFilesToCompress.ShowDialog();
-            // Copy selected files into buffer
-            filesToCompress = openFileDialog_SelectFilesToCompress.FileNames;
+            // A cancelled dialog still holds its previous names, so it adds nothing
+            if (openFileDialog_SelectFilesToCompress.ShowDialog() != DialogResult.OK)
+                return;
+            // Add selected files to the buffer
+            filesToCompress = filesToCompress.Concat(openFileDialog_SelectFilesToCompress.FileNames).ToArray();
             // A dialog that returns no names adds nothing to the list and leaves the flag at its
             // previous value.
-            foreach (var filesToCompress in filesToCompress)
+            foreach (var filesToCompress in openFileDialog_SelectFilesToCompress.FileNames)
             {
                 listBox_SelectFilesToCompress.Items.Add(filesToCompress);
                 filesToCompressSelected = true;
@@ -1083,8 +1086,9 @@ http://belvalor.example";
                     // Each file starts its own encoder process and the loop does not wait for it.
                     // All files therefore encode at the same time, each in its own console window.
                     // Exit codes and output are never read here, so this form does not learn
-                    // whether an encode succeeded.
-                    Process.Start(encoderPath, encoderArguments);
+                    // whether an encode succeeded. Disposing the Process object only frees its
+                    // handle; the encoder keeps running.
+                    Process.Start(encoderPath, encoderArguments)?.Dispose();
                 }
             }
         }

@@ -1064,24 +1064,21 @@ http://belvalor.example";
             // changes nothing here because none of them has side effects.
             if (encoderSelected == true & keyStringEntered == true & filesToCompressSelected == true & encoderPath != "")
             {
-                // Inside the loop the name filesToCompress is one path and hides the array field;
-                // the collection expression still reads the field. An empty array starts no
-                // processes.
-                foreach (var filesToCompress in filesToCompress)
+                // wavPath is each selected source file, passed to the encoder as its input. An
+                // empty array starts no processes.
+                foreach (var wavPath in filesToCompress)
                 {
-                    // mp3Path is the selected source file, passed to the encoder as its input.
-                    string mp3Path = filesToCompress;
-                    // wavPath is the output path: the source path with its extension replaced, so
+                    // mp3Path is the output path: the source path with its extension replaced, so
                     // the result lands in the same folder as the source. For C:\Audio\take1.wav it
                     // is C:\Audio\take1.mp3. A name with no extension gets ".mp3" appended.
-                    string wavPath = Path.ChangeExtension(filesToCompress, ".mp3");
+                    string mp3Path = Path.ChangeExtension(wavPath, ".mp3");
                     // The user's option string goes in unquoted, so the encoder sees each of its
                     // options as a separate argument. Both paths are wrapped in quotes, so a path
                     // with spaces stays one argument. For keyString "-h -b 192" and source C:\My
                     // Music\a.wav, the arguments become: -h -b 192 "C:\My Music\a.wav" "C:\My
                     // Music\a.mp3". Options come first, then the input, then the output, which is
                     // the order the encoder's "[options] inputfile [outputfile]" usage expects.
-                    string encoderArguments = keyString + " " + "\"" + mp3Path + "\"" + " " + "\"" + wavPath + "\"";
+                    string encoderArguments = keyString + " " + "\"" + wavPath + "\"" + " " + "\"" + mp3Path + "\"";
                     
                     // Each file starts its own encoder process and the loop does not wait for it.
                     // All files therefore encode at the same time, each in its own console window.

@@ -1019,11 +1019,11 @@ http://belvalor.example";
             // Add the dropped files to the buffer, after the files already listed
             string[] droppedFiles = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             filesToCompress = filesToCompress.Concat(droppedFiles).ToArray();
-            // Here too the loop variable is a single path that hides the array field. The flag is
-            // set only inside the loop, so a drop with no paths leaves it at its previous value.
-            foreach (var filesToCompress in droppedFiles)
+            // The flag is set only inside the loop, so a drop with no paths leaves it at its
+            // previous value.
+            foreach (var fileToCompress in droppedFiles)
             {
-                listBox_SelectFilesToCompress.Items.Add(filesToCompress);
+                listBox_SelectFilesToCompress.Items.Add(fileToCompress);
                 filesToCompressSelected = true;
             }
         }
@@ -1050,9 +1050,9 @@ http://belvalor.example";
             filesToCompress = filesToCompress.Concat(openFileDialog_SelectFilesToCompress.FileNames).ToArray();
             // A dialog that returns no names adds nothing to the list and leaves the flag at its
             // previous value.
-            foreach (var filesToCompress in openFileDialog_SelectFilesToCompress.FileNames)
+            foreach (var fileToCompress in openFileDialog_SelectFilesToCompress.FileNames)
             {
-                listBox_SelectFilesToCompress.Items.Add(filesToCompress);
+                listBox_SelectFilesToCompress.Items.Add(fileToCompress);
                 filesToCompressSelected = true;
             }
         }
